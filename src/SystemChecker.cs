@@ -1,0 +1,837 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using System.Linq;
+using System.Diagnostics;
+using System.Threading;
+using System.Runtime.InteropServices;
+
+namespace MyItLabLaunchToolAppUI
+{
+    /// <summary>
+    /// Runs the preparation checks in sequence and reports each result through OnSystemCheck.
+    /// Several checks change the machine: they write to the registry, change the display mode, may
+    /// log off or reboot, may install Chrome, and delete cache files.
+    /// </summary>
+    internal sealed class SystemChecker
+    {
+        /// <summary>
+        /// Raised once for each completed check, in the order that BeginScan runs them.
+        /// </summary>
+        internal event SystemCheckerEventHandler OnSystemCheck;
+
+        #region OSVersion
+        /// <summary>
+        /// Method to check the OS
+        /// </summary>
+        /// <returns>Checkresult object</returns>
+        private CheckResult CheckOS()
+        {
+            string strOSName = GetOSNameWithVersion();
+            // An empty name covers both an unsupported version and a failed GetVersionEx call, and
+            // both report Failed.
+            if (string.IsNullOrEmpty(strOSName))
+            {
+                return new CheckResult(CheckType.OS, Result.Failed, string.Empty);
+            }
+            return new CheckResult(CheckType.OS, Result.Compliant, strOSName);
+
+        }
+
+        /// <summary>
+        /// Method to get the OS name and Version
+        /// </summary>
+        /// <returns>string object</returns>
+        private string GetOSNameWithVersion()
+        {
+            string name = string.Empty;
+            OperatingSystem oS = Environment.OSVersion;
+            Common.OSVERSIONINFOEX osVersionInfo = new Common.OSVERSIONINFOEX();
+            osVersionInfo.dwOSVersionInfoSize = Marshal.SizeOf(typeof(Common.OSVERSIONINFOEX));
+            // GetVersionEx is needed only for wProductType and the service-pack fields. Major and
+            // minor come from Environment.OSVersion.
+            if (Common.GetVersionEx(ref osVersionInfo))
+            {
+                int majorVersion = oS.Version.Major;
+                int minorVersion = oS.Version.Minor;
+                string addBit = string.Empty; ;
+                byte productType;
+
+                PlatformID platformId = oS.Platform;
+                switch (platformId)
+                {
+                    case PlatformID.Win32NT:
+                        productType = osVersionInfo.wProductType;
+
+                        switch (majorVersion)
+                        {
+                            // Only 6.1 and 6.2 workstation builds are named. Any other version, or
+                            // a server product type, leaves the name empty, which CheckOS reports
+                            // as Failed. On Windows 8.1 and later, an application without a
+                            // compatibility manifest is told 6.2.
+                            case 6:
+                                // A wProductType of 1 identifies a workstation, and higher values
+                                // identify server products.
+                                byte workstation = 1;
+                                switch (minorVersion)
+                                {
+                                    case 1:
+                                        if (productType == workstation)
+                                        {
+                                            name = "Windows 7" + " " + GetOSEdition(osVersionInfo);
+                                        }
+                                        break;
+                                    case 2:
+                                        if (productType == workstation)
+                                        {
+                                            name = "Windows 8" + " " + GetOSEdition(osVersionInfo);
+                                        }
+                                        break;
+
+                                }
+                                break;
+                        }
+                        break;
+                }
+            }
+            return name;
+        }
+
+        /// <summary>
+        /// Method to get the OS edition
+        /// </summary>
+        /// <returns>Version string</returns>
+        private string GetOSEdition(Common.OSVERSIONINFOEX osVersionInfo)
+        {
+            string edition = string.Empty;
+            int ed;
+            // The version numbers passed here are the OS major and minor versions, while the
+            // service-pack major and minor come from GetVersionEx. An edition code not listed
+            // below leaves the edition empty, so the name ends with a trailing space.
+            if (Common.GetProductInfo(Environment.OSVersion.Version.Major, Environment.OSVersion.Version.Minor, osVersionInfo.wServicePackMajor,
+                osVersionInfo.wServicePackMinor, out ed))
+            {
+                switch (ed)
+                {
+                    case 0x00000006:
+                        edition = "Business";
+                        break;
+                    case 0x00000010:
+                        edition = "Business N";
+                        break;
+                    case 0x00000012:
+                        edition = "HPC Edition";
+                        break;
+                    case 0x00000040:
+                        edition = "HPC Edition without Hyper-V";
+                        break;
+                    case 0x00000008:
+                        edition = "Datacenter Server";
+                        break;
+                    case 0x0000000C:
+                        edition = "Datacenter Server (core installation)";
+                        break;
+                    case 0x00000025:
+                        edition = "Datacenter Server without Hyper-V";
+                        break;
+                    case 0x00000027:
+                        edition = "Datacenter Server without Hyper-V (core installation)";
+                        break;
+                    case 0x00000041:
+                        edition = "Embedded";
+                        break;
+                    case 0x00000004:
+                        edition = "Enterprise";
+                        break;
+                    case 0x0000001B:
+                        edition = "Enterprise N";
+                        break;
+                    case 0x00000046:
+                        edition = "Enterprise E";
+                        break;
+                    case 0x0000000A:
+                        edition = "Enterprise Server";
+                        break;
+                    case 0x0000000E:
+                        edition = "Enterprise Server (core installation)";
+                        break;
+                    case 0x00000029:
+                        edition = "Enterprise Server without Hyper-V (core installation)";
+                        break;
+                    case 0x0000000F:
+                        edition = "Enterprise Server for Itanium-based Systems";
+                        break;
+                    case 0x00000026:
+                        edition = "Enterprise Server without Hyper-V";
+                        break;
+                    case 0x0000003B:
+                        edition = "Essential Business Server MGMT";
+                        break;
+                    case 0x0000003C:
+                        edition = "Essential Business Server ADDL";
+                        break;
+                    case 0x0000003D:
+                        edition = "Essential Business Server MGMTSVC";
+                        break;
+                    case 0x0000003E:
+                        edition = "Essential Business Server ADDLSVC";
+                        break;
+                    case 0x00000002:
+                        edition = "Home Basic";
+                        break;
+                    case 0x00000005:
+                        edition = "Home Basic N";
+                        break;
+                    case 0x00000043:
+                        edition = "Home Basic E";
+                        break;
+                    case 0x00000003:
+                        edition = "Home Premium";
+                        break;
+                    case 0x0000001A:
+                        edition = "Home Premium N";
+                        break;
+                    case 0x00000044:
+                        edition = "Home Premium E";
+                        break;
+                    case 0x00000022:
+                        edition = "Home Premium Server";
+                        break;
+                    case 0x0000002A:
+                        edition = "Microsoft Hyper-V Server";
+                        break;
+                    case 0x0000001E:
+                        edition = "Windows Essential Business Management Server";
+                        break;
+                    case 0x00000020:
+                        edition = "Windows Essential Business Messaging Server";
+                        break;
+                    case 0x0000001F:
+                        edition = "Windows Essential Business Security Server";
+                        break;
+                    case 0x00000030:
+                        edition = "Professional";
+                        break;
+                    case 0x00000031:
+                        edition = "Professional N";
+                        break;
+                    case 0x00000045:
+                        edition = "Professional E";
+                        break;
+                    case 0x00000032:
+                        edition = "SB Solution Server";
+                        break;
+                    case 0x00000036:
+                        edition = "SB Solution Server EM";
+                        break;
+                    case 0x00000033:
+                        edition = "Server for SB Solutions";
+                        break;
+                    case 0x00000037:
+                        edition = "Server for SB Solutions EM";
+                        break;
+                    case 0x00000018:
+                        edition = "Windows Essential Server Solutions";
+                        break;
+                    case 0x00000023:
+                        edition = "Windows Essential Server Solutions without Hyper-V";
+                        break;
+                    case 0x00000021:
+                        edition = "Server Foundation";
+                        break;
+                    case 0x00000009:
+                        edition = "Windows Small Business Server";
+                        break;
+                    case 0x00000019:
+                        edition = "Windows Small Business Server Premium";
+                        break;
+                    case 0x0000003F:
+                        edition = "Windows Small Business Server Premium (core installation)";
+                        break;
+                    case 0x00000038:
+                        edition = "Solution Embedded Server";
+                        break;
+                    case 0x00000039:
+                        edition = "Solution Embedded Server (core installation)";
+                        break;
+                    case 0x00000007:
+                        edition = "Standard Server";
+                        break;
+                    case 0x0000000D:
+                        edition = "Standard Server (core installation)";
+                        break;
+                    case 0x00000034:
+                        edition = "Standard Server Solutions";
+                        break;
+                    case 0x00000035:
+                        edition = "Standard Server Solutions (core installation)";
+                        break;
+                    case 0x00000028:
+                        edition = "Standard Server without Hyper-V (core installation)";
+                        break;
+                    case 0x00000024:
+                        edition = "Standard Server without Hyper-V";
+                        break;
+                    case 0x0000000B:
+                        edition = "Starter";
+                        break;
+                    case 0x0000002F:
+                        edition = "Starter N";
+                        break;
+                    case 0x00000042:
+                        edition = "Starter E";
+                        break;
+                    case 0x00000017:
+                        edition = "Enterprise Storage Server";
+                        break;
+                    case 0x0000002E:
+                        edition = "Enterprise Storage Server (core installation)";
+                        break;
+                    case 0x00000014:
+                        edition = "Express Storage Server";
+                        break;
+                    case 0x0000002B:
+                        edition = "Express Storage Server (core installation)";
+                        break;
+                    case 0x00000015:
+                        edition = "Standard Storage Server";
+                        break;
+                    case 0x0000002C:
+                        edition = "Standard Storage Server (core installation)";
+                        break;
+                    case 0x00000016:
+                        edition = "Workgroup Storage Server";
+                        break;
+                    case 0x0000002D:
+                        edition = "Workgroup Storage Server (core installation)";
+                        break;
+                    case 0x00000000:
+                        edition = "Unknown product";
+                        break;
+                    case 0x00000001:
+                        edition = "Ultimate";
+                        break;
+                    case 0x0000001C:
+                        edition = "Ultimate N";
+                        break;
+                    case 0x00000047:
+                        edition = "Ultimate E";
+                        break;
+                    case 0x00000011:
+                        edition = "Web Server";
+                        break;
+                    case 0x0000001D:
+                        edition = "Web Server (core installation)";
+                        break;
+                }
+            }
+            return edition;
+        }
+        #endregion OSVersion
+
+        #region Screenresolution
+        /// <summary>
+        /// Method to check the screen resolution
+        /// </summary>
+        /// <returns>Checkresult object</returns>
+        private CheckResult CheckScreenResolution()
+        {
+            Screen primaryScreen = Screen.PrimaryScreen;
+            int screenHeight, screenWidth;
+            screenWidth = primaryScreen.Bounds.Width;
+            screenHeight = primaryScreen.Bounds.Height;
+            // Either dimension being too small triggers the change. For example, 1280 x 720 fails
+            // because its height is below 768.
+            if (screenWidth < 1024 || screenHeight < 768)
+            {
+                // The dialog offers only an OK button, so in practice this branch always proceeds
+                // to ChangeResolution.
+                if (MessageBox.Show(string.Format("Your screen resolution will be changed to {0} x {1} to meet MyITLab for Office 2013 minimum system requirements.",
+                     Common.MINIMUM_SCREEN_WIDTH, Common.MINIMUM_SCREEN_HEIGHT), "Information", MessageBoxButtons.OK, MessageBoxIcon.Information) == System.Windows.Forms.DialogResult.OK)
+                {
+                    //change screen resolution to 1024 x 768
+                    return ChangeResolution();                  
+                }
+                else
+                {
+                    return new CheckResult(CheckType.DR, Result.Failed, string.Empty);
+                   
+                }
+            }
+            // The detail string holds the current width and height joined by Common.Comma, such as
+            // "1280" + Comma + "1024".
+            return new CheckResult(CheckType.DR, Result.Compliant, screenWidth + Common.Comma + screenHeight);
+        }
+
+        /// <summary>
+        /// Method to change the screen resolution
+        /// </summary>
+        /// <returns>Checkresult object</returns>
+        private CheckResult ChangeResolution()
+        {
+
+            Screen primaryScreen = Screen.PrimaryScreen;
+
+            Common.DEVMODE1 dm = new Common.DEVMODE1();
+            // Fixed 32-character strings give the marshaller the field length that DEVMODE
+            // expects. dmSize must be set before EnumDisplaySettings will fill the structure.
+            dm.dmDeviceName = new String(new char[32]);
+            dm.dmFormName = new String(new char[32]);
+            dm.dmSize = (short)Marshal.SizeOf(dm);
+
+            // Starting from the current mode keeps the colour depth and refresh rate, so only the
+            // width and height change.
+            if (Common.EnumDisplaySettings(null, Common.ENUM_CURRENT_SETTINGS, ref dm) != 0)
+            {
+                //Modifing required property.
+                dm.dmPelsWidth = Common.MINIMUM_SCREEN_WIDTH;
+                dm.dmPelsHeight = Common.MINIMUM_SCREEN_HEIGHT;
+
+                // The CDS_TEST call validates the mode without applying it. Only
+                // DISP_CHANGE_FAILED stops the method here; any other test result goes on to the
+                // real change.
+                int iRet = Common.ChangeDisplaySettings(ref dm, Common.CDS_TEST);
+
+                if (iRet == Common.DISP_CHANGE_FAILED)
+                {
+                    return new CheckResult(CheckType.DR, Result.Failed, Common.MINIMUM_SCREEN_WIDTH + Common.Comma + Common.MINIMUM_SCREEN_HEIGHT);
+                }
+                ////Changing the mode
+                iRet = Common.ChangeDisplaySettings(ref dm, Common.CDS_UPDATEREGISTRY);
+                switch (iRet)
+                {
+                    case Common.DISP_CHANGE_SUCCESSFUL:
+                        {
+                            return new CheckResult(CheckType.DR, Result.Updated, Common.MINIMUM_SCREEN_WIDTH + Common.Comma + Common.MINIMUM_SCREEN_HEIGHT);
+                        }
+
+                    case Common.DISP_CHANGE_RESTART:
+                        {
+                            System.Windows.Forms.DialogResult msgResult = MessageBox.Show("You need to reboot for the change to happen.\n If you feel any problem after rebooting your machine\nthen try to change resolution in safe mode.",
+                                Common.Warning, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
+                            if (msgResult == System.Windows.Forms.DialogResult.OK)
+                            {
+                                // The reboot is immediate, with a 0-second delay. The method then
+                                // breaks and returns NotUpdated, because the change is only
+                                // pending.
+                                Process.Start("shutdown", "/r /t 0");
+                            }
+                            else
+                            {
+                                MessageBox.Show("Please save any unsaved file, close this tool and re-launch", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                return new CheckResult(CheckType.DR, Result.NotUpdated, "You need to reboot for the change to happen.\n If you feel any problem after rebooting your machine\nthen try to change resolution in safe mode.");
+                            }
+                        }
+                        break;
+                    default:
+                        {
+                            return new CheckResult(CheckType.DR, Result.NotUpdated, "Failed to change the resolution");
+                        }
+                }
+
+            }
+            // This line is reached when the current settings cannot be read, and also after a
+            // reboot has been requested.
+            return new CheckResult(CheckType.DR, Result.NotUpdated, "Failed to change the resolution"); 
+        }
+
+        #endregion Screenresolution
+
+        #region DPI
+        /// <summary>
+        /// Method to check DPI
+        /// </summary>
+        /// <returns>Checkresult object</returns>
+        private CheckResult CheckDPI()
+        {
+            RegistryKey currentUserKey = Registry.CurrentUser;
+            RegistryKey subKey = currentUserKey.OpenSubKey("Control Panel" + Common.BackSlash + "Desktop", true);
+            // Matching by CompareOrdinal is exact and case-sensitive, so a value named with
+            // different casing counts as absent. The comparison is done on the value names rather
+            // than by calling GetValue directly.
+            string valueName = subKey.GetValueNames().Where(r => string.CompareOrdinal(r, Common.LogPixels) == 0).FirstOrDefault();
+            int value = 0;
+            if (string.IsNullOrEmpty(valueName))
+            {
+                // If DWORD value Name equals to LogPixels does not exist in key "HKEY_CURRENT_USER\Control Panel\Desktop",
+                //       go on to check whether key of HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Windows NT\CurrentVersion\FontDPI contains DWORD value Name equals to LogPixels.
+                //       If so, continue to check the value of this DWORD whether greater than 96 (> 96 DPI). If so, set according value with 96.
+                currentUserKey.Close();
+                // Both keys are closed before the HKLM fallback reopens them. If the HKCU Desktop
+                // key were missing, subKey would be null and this code would throw earlier.
+                subKey.Close();
+                currentUserKey = Registry.LocalMachine;
+                subKey = currentUserKey.OpenSubKey("SOFTWARE" + Common.BackSlash + "Microsoft" + Common.BackSlash + "Windows NT" + Common.BackSlash + "CurrentVersion" +
+                    Common.BackSlash + "FontDPI", true);
+                valueName = subKey.GetValueNames().Where(r => string.CompareOrdinal(r, Common.LogPixels) == 0).FirstOrDefault();
+                // GetValue runs before the name check. When the name is null, GetValue reads the
+                // key's default value, and that value is then ignored by the check that follows.
+                value = Convert.ToInt32(subKey.GetValue(valueName));
+                if (!string.IsNullOrEmpty(valueName))
+                {
+                    if (value > Common.DEFAULT_LOGPIXELS)
+                    {
+                        currentUserKey.Close();
+                        subKey.Close();
+                        currentUserKey = Registry.CurrentUser;
+                        subKey = currentUserKey.OpenSubKey("Control Panel" + Common.BackSlash + "Desktop", true);
+                        return SetDPI(subKey, Common.LogPixels, Common.DEFAULT_LOGPIXELS.ToString());
+                    }
+                }
+            }
+            else
+            {
+                value = Convert.ToInt32(subKey.GetValue(valueName));
+                if (value > Common.DEFAULT_LOGPIXELS)
+                {
+                    // The Desktop key is reopened writable, and that handle is handed to SetDPI,
+                    // which writes LogPixels to HKCU.
+                    subKey = currentUserKey.OpenSubKey("Control Panel" + Common.BackSlash + "Desktop", true);
+
+                    return SetDPI(subKey, Common.LogPixels, Common.DEFAULT_LOGPIXELS.ToString());
+                }
+            }
+
+            // Values below DEFAULT_LOGPIXELS fall through and report Failed without any change
+            // being offered. When LogPixels is absent from both keys, value stays 0, which also
+            // reports Failed.
+            if (value == Common.DEFAULT_LOGPIXELS)
+            {
+                return new CheckResult(CheckType.DPI, Result.Compliant, Common.DEFAULT_LOGPIXELS.ToString());
+            }
+
+            return new CheckResult(CheckType.DPI, Result.Failed, string.Empty);
+        }
+
+        /// <summary>
+        /// Method to set the DPI
+        /// </summary>
+        /// <returns>Checkresult object</returns>
+        private CheckResult SetDPI(RegistryKey subKey, object valueName, string valueData)
+        {
+            System.Windows.Forms.DialogResult messageResult = MessageBox.Show("Screen display DPI will be changed to 96 DPI (100%). You will be logged off and " +
+                "any unsaved data will be lost. Please login and re-launch the launch tool.", Common.Warning, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
+            if (messageResult == System.Windows.Forms.DialogResult.OK)
+            {
+                // The data is a string, and SetValue converts it to a DWORD. This works only while
+                // valueData parses as an integer, such as "96".
+                subKey.SetValue(valueName.ToString(), valueData, RegistryValueKind.DWord);
+                // Flag 4 is passed to ExitWindowsEx, so the new DPI takes effect once the user
+                // logs off and back in. The dialog above warns that unsaved work is lost.
+                Common.ExitWindowsEx(4, 0);
+                return new CheckResult(CheckType.DPI, Result.Updated, string.Empty);
+            }
+            // Cancelling leaves the registry unchanged and reports Failed, carrying the intended
+            // value.
+            return new CheckResult(CheckType.DPI, Result.Failed, valueData);
+        }
+        #endregion DPI
+
+        #region Trustedsite
+
+        /// <summary>
+        /// Method to check the trusted site of the browser
+        /// </summary>
+        /// <returns>Checkresult object</returns>
+        private CheckResult CheckTrustedSite(string keyName)
+        {
+            RegistryKey currentUserKey = Registry.CurrentUser;
+            // Each domain is a subkey under ZoneMap\Domains. A "*" DWORD value of 2 maps every
+            // protocol on that domain to the Trusted Sites zone.
+            RegistryKey subKey = currentUserKey.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Internet Settings\\ZoneMap\\Domains\\" + keyName, true);
+            if (subKey == null)
+            {
+                // A missing domain key is created by AddTrustedSiteKey, which reports Added
+                // instead of Updated.
+                return AddTrustedSiteKey(keyName, "*", "2");
+            }
+            // Only the presence of "*" is checked. An existing "*" value that maps to a different
+            // zone is still reported Compliant.
+            string valueName = subKey.GetValueNames().Where(r => r.Equals("*")).FirstOrDefault();
+            if (string.IsNullOrEmpty(valueName))
+            {
+                subKey.SetValue("*", "2", RegistryValueKind.DWord);
+                return new CheckResult(CheckType.TS, Result.Updated, keyName);
+            }
+            return new CheckResult(CheckType.TS, Result.Compliant, keyName);
+        }
+        /// <summary>
+        /// Method to add the Trusted site to the registry
+        /// </summary>
+        /// <returns>Checkresult object</returns>
+        private CheckResult AddTrustedSiteKey(string keyName, object valueName, string valueData)
+        {
+            try
+            {
+                RegistryKey currentUserKey = Registry.CurrentUser;
+                // CreateSubKey opens the key if it already exists, so running this method twice is
+                // harmless.
+                RegistryKey newSubKey = currentUserKey.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Internet Settings\\ZoneMap\\Domains\\" + keyName);
+                newSubKey.SetValue(valueName.ToString(), valueData, RegistryValueKind.DWord);
+                return new CheckResult(CheckType.TS, Result.Added, keyName);
+            }
+            catch (Exception)
+            {
+                return new CheckResult(CheckType.TS, Result.Failed, keyName);
+            }
+        }
+        #endregion Trustedsite
+
+        #region Browser
+        /// <summary>
+        /// Method to check the browser
+        /// </summary>
+        /// <returns>Checkresult object</returns>
+        private CheckResult CheckBrowser()
+        {
+            int fileMajorPart = this.GetBrowserVersion();
+            // Any major version below 23 triggers the installer. A result of 0 means no App Paths
+            // entry was found in either hive.
+            if (fileMajorPart < 23)
+            {
+                string message = (fileMajorPart == 0)
+                    ? "Chrome Browser doesn't exist. Click OK to install the chrome browser."
+                    : String.Format("The version of chrome browser in your machine is {0} which is not supported by simulations. Click OK to install the higher version.", fileMajorPart);
+                return this.InstallBrowser(message, fileMajorPart);
+            }
+            return new CheckResult(CheckType.Browser, Result.Compliant, fileMajorPart.ToString());
+        }
+
+        /// <summary>
+        /// Method to get the browser version
+        /// </summary>
+        /// <returns>Int object</returns>
+        private int GetBrowserVersion()
+        {
+            object keyValue = null;
+            string browserPath = string.Empty;
+            string subKeyPath = Common.BackSlash + "Software" + Common.BackSlash + "Microsoft" + Common.BackSlash + "Windows" + Common.BackSlash + 
+                "CurrentVersion" + Common.BackSlash + "App Paths" + Common.BackSlash;
+            // HKCU is read first and covers per-user Chrome installs. HKLM is used only when HKCU
+            // has no default value.
+            keyValue = Registry.GetValue(Common.HKEY_CURRENT_USER + subKeyPath + "chrome.exe", String.Empty, null);
+            if (keyValue == null)
+            {
+                keyValue = Registry.GetValue(Common.HKEY_LOCAL_MACHINE + subKeyPath + "chrome.exe", String.Empty, null);
+            }
+            if (keyValue != null)
+            {
+                // The registry default value is treated as the full path to chrome.exe. If that
+                // file is missing, GetVersionInfo throws, and CheckBrowser does not catch it.
+                return FileVersionInfo.GetVersionInfo(keyValue.ToString()).FileMajorPart;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Method to check whether any chrome process is running
+        /// </summary>
+        private bool IsChromeProcessRunning()
+        {
+            try
+            {
+                Process[] processNames = Process.GetProcessesByName("chrome");
+                // Any exception while enumerating processes is treated the same as no Chrome
+                // running.
+                if (processNames != null && processNames.Count() > 0)
+                {
+                    return true;
+                }
+            }
+            catch (Exception)
+            {
+
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Method to launch the chrome minimized
+        /// </summary>
+        private int StartChromeProcess()
+        {
+            ProcessStartInfo startInfo = new ProcessStartInfo();
+            startInfo.FileName = "chrome";
+            startInfo.WorkingDirectory = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) +
+                "\\google\\Chrome\\Application";
+            startInfo.WindowStyle = ProcessWindowStyle.Minimized;
+            startInfo.Arguments = "about:blank";
+            Process removalProcess = Process.Start(startInfo);
+            // WaitForInputIdle waits until the browser window can accept input, so MainModule can
+            // be read reliably.
+            removalProcess.WaitForInputIdle();
+            // The version is read from the running module before Kill, because MainModule is
+            // unavailable once the process has exited.
+            int fileMajorPart = removalProcess.MainModule.FileVersionInfo.FileMajorPart;
+            removalProcess.Kill();
+            return fileMajorPart;
+        }
+        /// <summary>
+        /// Method to install the browser
+        /// </summary>
+        /// <returns>CheckResult object</returns>
+        private CheckResult InstallBrowser(string message, int fileMajorPart)
+        {
+            try
+            {
+
+                MessageBox.Show(message, "Information", MessageBoxButtons.OK,
+                    MessageBoxIcon.Information);
+                ProcessStartInfo startInfo = new ProcessStartInfo();
+                // The installer is resolved relative to the current working directory, so it must
+                // ship next to where the tool is started from.
+                startInfo.FileName = "ChromeOnlineSetup.exe";
+                startInfo.WorkingDirectory = Environment.CurrentDirectory;
+                Process installerProcess = Process.Start(startInfo);
+                installerProcess.WaitForExit();
+                installerProcess.Close();
+            
+                // The version is re-read from the registry after the installer exits. An unchanged
+                // major version, or 0, counts as a failed install. For example, a version of 22
+                // before and 22 after reports Failed.
+                int majorVersion = GetBrowserVersion();
+                if (majorVersion == 0 || fileMajorPart == majorVersion)
+                { 
+                    return new CheckResult(CheckType.Browser, Result.Failed, "Failed to install the browser");
+                }
+                return new CheckResult(CheckType.Browser, Result.Added, majorVersion.ToString());
+            }
+            catch (Exception)
+            {              
+                return new CheckResult(CheckType.Browser, Result.Failed, "Failed to install the browser");
+            }
+        }
+        #endregion Browser
+
+        #region Deletecache
+        /// <summary>
+        /// Method to delete the files
+        /// </summary>
+        /// <returns>Checkresult object</returns>
+        private CheckResult DeleteFiles(string folderPath)
+        {
+            // The cache is deleted only when no process named "chrome" is found, since a running
+            // browser keeps cache files open.
+            if (!IsChromeProcessRunning())
+            {
+                if (Directory.Exists(folderPath))
+                {
+                    try
+                    {
+                        // Any delete error is swallowed, and the method still reports Updated
+                        // below. A missing folder also reports Updated.
+                        Directory.Delete(folderPath, true);
+                    }
+                    catch (Exception)
+                    {
+
+                    }
+                }
+            }
+            else
+            {
+                // This is the only path that reports Failed, and BeginScan still goes on to launch
+                // the simulation after it.
+                return new CheckResult(CheckType.BC, Result.Failed, "Chrome process is running. Cannot delete the browser cache");
+            }
+
+            return new CheckResult(CheckType.BC, Result.Updated, "Deleted the browser cache");
+        }
+        #endregion Deletecache
+
+        #region Common
+        /// <summary>
+        /// Method to start the scanning
+        /// </summary>
+        /// <returns>none</returns>
+        internal void BeginScan()
+        {
+            // Steps run in a fixed order and each result is raised before the next check starts.
+            // The run stops early after a DPI update, because that path has already asked Windows
+            // to log off. It also stops when the browser check fails, so the cache is never
+            // cleared and Chrome is never launched without a usable install. Each sleep is 1500
+            // ms, which adds roughly 12 seconds across the eight pauses.
+            Thread.Sleep(1500);
+            CheckResult checkResult = this.CheckOS();
+            RaiseSystemCheckEvent(checkResult);
+            Thread.Sleep(1500);
+            checkResult = this.CheckScreenResolution();
+            RaiseSystemCheckEvent(checkResult);
+            Thread.Sleep(1500);
+            checkResult = this.CheckDPI();
+            RaiseSystemCheckEvent(checkResult);
+            // An Updated DPI result means ExitWindowsEx was already called, so continuing would
+            // only race the log-off.
+            if (checkResult.Result == Result.Updated)
+            {
+                return;
+            }
+            Thread.Sleep(1500);
+            checkResult = this.CheckTrustedSite("vendor-content.example");
+            RaiseSystemCheckEvent(checkResult);
+            Thread.Sleep(1500);
+            checkResult = this.CheckTrustedSite("vendor-learning.example");
+            RaiseSystemCheckEvent(checkResult);
+            Thread.Sleep(1500);
+            checkResult = this.CheckTrustedSite("vendor-courses.example");
+            RaiseSystemCheckEvent(checkResult);
+            Thread.Sleep(1500);
+            checkResult = this.CheckBrowser();
+            RaiseSystemCheckEvent(checkResult);
+            // Only Failed stops the run. Compliant and Added both go on to clearing the cache and
+            // launching.
+            if (checkResult.Result == Result.Failed)
+            {
+                return;
+            }
+            Thread.Sleep(1500);
+            // This cache path lies under the CustomProfile folder that LaunchSimulation passes as
+            // -user-data-dir, so the cache cleared here is the one used by the launched browser.
+            string cacheFolderPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) +
+                "\\Google\\Chrome\\CustomProfile\\Default\\Cache";
+            checkResult = this.DeleteFiles(cacheFolderPath);
+            RaiseSystemCheckEvent(checkResult);
+            Thread.Sleep(1500);
+            // The portal is launched even when the cache deletion reported Failed because Chrome
+            // was running.
+            this.LaunchSimulation();
+        }
+
+        /// <summary>
+        /// Method to raise the event
+        /// </summary>
+        /// <returns>none</returns>
+        private void RaiseSystemCheckEvent(CheckResult checkResult)
+        {
+            // Handlers run on the scanning thread, so any UI handler has to marshal its work to
+            // the UI thread itself.
+            if (OnSystemCheck != null)
+            {
+                OnSystemCheck(checkResult);
+            }
+        }
+
+        /// <summary>
+        /// Method to launch the simualtion
+        /// </summary>
+        /// <returns>none</returns>
+        private void LaunchSimulation()
+        {
+            // The user-data directory must match the CustomProfile folder whose cache BeginScan
+            // clears. The quotes keep a profile path that contains spaces as a single argument.
+            string arg1 = "-user-data-dir=\"" + Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Google\\Chrome\\CustomProfile" + "\"";
+            ProcessStartInfo startInfo = new ProcessStartInfo() 
+            { 
+                Arguments = "http://portal.example/portal-login.jsp -disable-popup-blocking -new-window -no-default-browser-check -start-maximized " + arg1,
+                FileName = "chrome.exe",
+                UseShellExecute = true
+            };
+            // UseShellExecute with the bare name "chrome.exe" lets the shell resolve the App Paths
+            // registration that GetBrowserVersion reads.
+            Process.Start(startInfo);
+        } 
+        #endregion Common
+    }
+
+}
