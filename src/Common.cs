@@ -105,6 +105,18 @@ namespace MyItLabLaunchToolAppUI
         internal const int DISP_CHANGE_RESTART = 1;
         internal const int DISP_CHANGE_FAILED = -1;
 
+        /// <summary>
+        /// Separators for registry paths and for the "width,height" result of the resolution check.
+        /// </summary>
+        internal const string BackSlash = "\\";
+        internal const string Comma = ",";
+
+        /// <summary>
+        /// Root key names that Registry.GetValue takes at the start of a full key path.
+        /// </summary>
+        internal const string HKEY_CURRENT_USER = "HKEY_CURRENT_USER";
+        internal const string HKEY_LOCAL_MACHINE = "HKEY_LOCAL_MACHINE";
+
         internal const int SC_CLOSE = 0xF060;
 
         /// <summary>

@@ -348,7 +348,7 @@ namespace MyItLabLaunchToolAppUI
                 // The dialog offers only an OK button, so in practice this branch always proceeds
                 // to ChangeResolution.
                 if (MessageBox.Show(string.Format("Your screen resolution will be changed to {0} x {1} to meet MyITLab for Office 2013 minimum system requirements.",
-                     Common.MINIMUM_SCREEN_WIDTH, Common.MINIMUM_SCREEN_HEIGHT), "Information", MessageBoxButtons.OK, MessageBoxIcon.Information) == System.Windows.Forms.DialogResult.OK)
+                     Constants.DRMinimumWidth, Constants.DRMinimumHeight), "Information", MessageBoxButtons.OK, MessageBoxIcon.Information) == System.Windows.Forms.DialogResult.OK)
                 {
                     //change screen resolution to 1024 x 768
                     return ChangeResolution();                  
@@ -385,8 +385,8 @@ namespace MyItLabLaunchToolAppUI
             if (Common.EnumDisplaySettings(null, Common.ENUM_CURRENT_SETTINGS, ref dm) != 0)
             {
                 //Modifing required property.
-                dm.dmPelsWidth = Common.MINIMUM_SCREEN_WIDTH;
-                dm.dmPelsHeight = Common.MINIMUM_SCREEN_HEIGHT;
+                dm.dmPelsWidth = Constants.DRMinimumWidth;
+                dm.dmPelsHeight = Constants.DRMinimumHeight;
 
                 // The CDS_TEST call validates the mode without applying it. Only
                 // DISP_CHANGE_FAILED stops the method here; any other test result goes on to the
@@ -395,7 +395,7 @@ namespace MyItLabLaunchToolAppUI
 
                 if (iRet == Common.DISP_CHANGE_FAILED)
                 {
-                    return new CheckResult(CheckType.DR, Result.Failed, Common.MINIMUM_SCREEN_WIDTH + Common.Comma + Common.MINIMUM_SCREEN_HEIGHT);
+                    return new CheckResult(CheckType.DR, Result.Failed, Constants.DRMinimumWidth + Common.Comma + Constants.DRMinimumHeight);
                 }
                 ////Changing the mode
                 iRet = Common.ChangeDisplaySettings(ref dm, Common.CDS_UPDATEREGISTRY);
@@ -403,13 +403,13 @@ namespace MyItLabLaunchToolAppUI
                 {
                     case Common.DISP_CHANGE_SUCCESSFUL:
                         {
-                            return new CheckResult(CheckType.DR, Result.Updated, Common.MINIMUM_SCREEN_WIDTH + Common.Comma + Common.MINIMUM_SCREEN_HEIGHT);
+                            return new CheckResult(CheckType.DR, Result.Updated, Constants.DRMinimumWidth + Common.Comma + Constants.DRMinimumHeight);
                         }
 
                     case Common.DISP_CHANGE_RESTART:
                         {
                             System.Windows.Forms.DialogResult msgResult = MessageBox.Show("You need to reboot for the change to happen.\n If you feel any problem after rebooting your machine\nthen try to change resolution in safe mode.",
-                                Common.Warning, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
+                                Constants.MessageBoxCaptionWarning, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
                             if (msgResult == System.Windows.Forms.DialogResult.OK)
                             {
                                 // The reboot is immediate, with a 0-second delay. The method then
@@ -450,7 +450,7 @@ namespace MyItLabLaunchToolAppUI
             // Matching by CompareOrdinal is exact and case-sensitive, so a value named with
             // different casing counts as absent. The comparison is done on the value names rather
             // than by calling GetValue directly.
-            string valueName = subKey.GetValueNames().Where(r => string.CompareOrdinal(r, Common.LogPixels) == 0).FirstOrDefault();
+            string valueName = subKey.GetValueNames().Where(r => string.CompareOrdinal(r, Constants.LogPixels) == 0).FirstOrDefault();
             int value = 0;
             if (string.IsNullOrEmpty(valueName))
             {
@@ -464,41 +464,41 @@ namespace MyItLabLaunchToolAppUI
                 currentUserKey = Registry.LocalMachine;
                 subKey = currentUserKey.OpenSubKey("SOFTWARE" + Common.BackSlash + "Microsoft" + Common.BackSlash + "Windows NT" + Common.BackSlash + "CurrentVersion" +
                     Common.BackSlash + "FontDPI", true);
-                valueName = subKey.GetValueNames().Where(r => string.CompareOrdinal(r, Common.LogPixels) == 0).FirstOrDefault();
+                valueName = subKey.GetValueNames().Where(r => string.CompareOrdinal(r, Constants.LogPixels) == 0).FirstOrDefault();
                 // GetValue runs before the name check. When the name is null, GetValue reads the
                 // key's default value, and that value is then ignored by the check that follows.
                 value = Convert.ToInt32(subKey.GetValue(valueName));
                 if (!string.IsNullOrEmpty(valueName))
                 {
-                    if (value > Common.DEFAULT_LOGPIXELS)
+                    if (value > Constants.DPIMax)
                     {
                         currentUserKey.Close();
                         subKey.Close();
                         currentUserKey = Registry.CurrentUser;
                         subKey = currentUserKey.OpenSubKey("Control Panel" + Common.BackSlash + "Desktop", true);
-                        return SetDPI(subKey, Common.LogPixels, Common.DEFAULT_LOGPIXELS.ToString());
+                        return SetDPI(subKey, Constants.LogPixels, Constants.DPIMax.ToString());
                     }
                 }
             }
             else
             {
                 value = Convert.ToInt32(subKey.GetValue(valueName));
-                if (value > Common.DEFAULT_LOGPIXELS)
+                if (value > Constants.DPIMax)
                 {
                     // The Desktop key is reopened writable, and that handle is handed to SetDPI,
                     // which writes LogPixels to HKCU.
                     subKey = currentUserKey.OpenSubKey("Control Panel" + Common.BackSlash + "Desktop", true);
 
-                    return SetDPI(subKey, Common.LogPixels, Common.DEFAULT_LOGPIXELS.ToString());
+                    return SetDPI(subKey, Constants.LogPixels, Constants.DPIMax.ToString());
                 }
             }
 
             // Values below DEFAULT_LOGPIXELS fall through and report Failed without any change
             // being offered. When LogPixels is absent from both keys, value stays 0, which also
             // reports Failed.
-            if (value == Common.DEFAULT_LOGPIXELS)
+            if (value == Constants.DPIMax)
             {
-                return new CheckResult(CheckType.DPI, Result.Compliant, Common.DEFAULT_LOGPIXELS.ToString());
+                return new CheckResult(CheckType.DPI, Result.Compliant, Constants.DPIMax.ToString());
             }
 
             return new CheckResult(CheckType.DPI, Result.Failed, string.Empty);
@@ -511,7 +511,7 @@ namespace MyItLabLaunchToolAppUI
         private CheckResult SetDPI(RegistryKey subKey, object valueName, string valueData)
         {
             System.Windows.Forms.DialogResult messageResult = MessageBox.Show("Screen display DPI will be changed to 96 DPI (100%). You will be logged off and " +
-                "any unsaved data will be lost. Please login and re-launch the launch tool.", Common.Warning, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
+                "any unsaved data will be lost. Please login and re-launch the launch tool.", Constants.MessageBoxCaptionWarning, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
             if (messageResult == System.Windows.Forms.DialogResult.OK)
             {
                 // The data is a string, and SetValue converts it to a DWORD. This works only while
