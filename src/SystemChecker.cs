@@ -768,13 +768,13 @@ namespace MyItLabLaunchToolAppUI
                 return;
             }
             Thread.Sleep(1500);
-            checkResult = this.CheckTrustedSite("vendor-content.example");
+            checkResult = this.CheckTrustedSite("sitecontent.example");
             RaiseSystemCheckEvent(checkResult);
             Thread.Sleep(1500);
-            checkResult = this.CheckTrustedSite("vendor-learning.example");
+            checkResult = this.CheckTrustedSite("sitelearning.example");
             RaiseSystemCheckEvent(checkResult);
             Thread.Sleep(1500);
-            checkResult = this.CheckTrustedSite("vendor-courses.example");
+            checkResult = this.CheckTrustedSite("sitecourses.example");
             RaiseSystemCheckEvent(checkResult);
             Thread.Sleep(1500);
             checkResult = this.CheckBrowser();
