@@ -493,7 +493,7 @@ namespace MyItLabLaunchToolAppUI
                 }
             }
 
-            // Values below DEFAULT_LOGPIXELS fall through and report Failed without any change
+            // Values below Constants.DPIMax fall through and report Failed without any change
             // being offered. When LogPixels is absent from both keys, value stays 0, which also
             // reports Failed.
             if (value == Constants.DPIMax)
