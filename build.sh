@@ -11,4 +11,4 @@ if [ ${#missing[@]} -gt 0 ]; then
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${missing[@]}" >/dev/null
 fi
-dotnet build LaunchTool.slnx -nologo -v q -clp:NoSummary
+dotnet build LaunchTool.slnx -nologo -v q
