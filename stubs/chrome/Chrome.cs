@@ -1,8 +1,9 @@
 // Stand-in for Chrome and its online installer, host programs that the launch tool starts. Built
 // as chrome.exe with file version 120 and copied beside itself as ChromeOnlineSetup.exe. As
 // chrome.exe it prints the arguments it was started with and creates the profile folder that
-// -user-data-dir names, as Chrome does; as ChromeOnlineSetup.exe it registers the chrome.exe
-// beside it under App Paths for the current user, as the installer does.
+// -user-data-dir names, as Chrome does; as ChromeOnlineSetup.exe it does what the per-user
+// installer does: copies the chrome.exe beside it to %LocalAppData%\Google\Chrome\Application,
+// replacing an older one, and registers that path under App Paths for the current user.
 using System;
 using System.IO;
 using System.Reflection;
@@ -17,7 +18,9 @@ static class Chrome
         string self = Assembly.GetExecutingAssembly().Location;
         if (string.Equals(Path.GetFileName(self), "ChromeOnlineSetup.exe", StringComparison.OrdinalIgnoreCase))
         {
-            string chrome = Path.Combine(Path.GetDirectoryName(self), "chrome.exe");
+            string chrome = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Google", "Chrome", "Application", "chrome.exe");
+            Directory.CreateDirectory(Path.GetDirectoryName(chrome));
+            File.Copy(Path.Combine(Path.GetDirectoryName(self), "chrome.exe"), chrome, true);
             Registry.SetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\App Paths\chrome.exe", string.Empty, chrome);
             Console.WriteLine("ChromeOnlineSetup: installed " + chrome);
             return;
