@@ -207,7 +207,7 @@ namespace MyItLabLaunchToolAppUI
         /// <summary>
         /// With SetLastError, a false return can be examined through Marshal.GetLastWin32Error.
         /// </summary>
-        [DllImport("kernel32.dll", SetLastError = true)]
+        [DllImport("kernel32.dll", CharSet = CharSet.Auto, SetLastError = true)]
         internal static extern bool GetVersionEx(ref OSVERSIONINFOEX osVersionInfo);
 
         /// <summary>
