@@ -462,8 +462,14 @@ namespace MyItLabLaunchToolAppUI
                 // key were missing, subKey would be null and this code would throw earlier.
                 subKey.Close();
                 currentUserKey = Registry.LocalMachine;
+                // The machine key is only read, so it is opened read-only, as a user without
+                // administrator rights may. A missing key reports Failed, like a missing value.
                 subKey = currentUserKey.OpenSubKey("SOFTWARE" + Common.BackSlash + "Microsoft" + Common.BackSlash + "Windows NT" + Common.BackSlash + "CurrentVersion" +
-                    Common.BackSlash + "FontDPI", true);
+                    Common.BackSlash + "FontDPI", false);
+                if (subKey == null)
+                {
+                    return new CheckResult(CheckType.DPI, Result.Failed, string.Empty);
+                }
                 valueName = subKey.GetValueNames().Where(r => string.CompareOrdinal(r, Constants.LogPixels) == 0).FirstOrDefault();
                 // GetValue runs before the name check. When the name is null, GetValue reads the
                 // key's default value, and that value is then ignored by the check that follows.
@@ -486,7 +492,8 @@ namespace MyItLabLaunchToolAppUI
                 if (value > Constants.DPIMax)
                 {
                     // The Desktop key is reopened writable, and that handle is handed to SetDPI,
-                    // which writes LogPixels to HKCU.
+                    // which writes LogPixels to HKCU and closes it.
+                    subKey.Close();
                     subKey = currentUserKey.OpenSubKey("Control Panel" + Common.BackSlash + "Desktop", true);
 
                     return SetDPI(subKey, Constants.LogPixels, Constants.DPIMax.ToString());
@@ -496,6 +503,7 @@ namespace MyItLabLaunchToolAppUI
             // Values below Constants.DPIMax fall through and report Failed without any change
             // being offered. When LogPixels is absent from both keys, value stays 0, which also
             // reports Failed.
+            subKey.Close();
             if (value == Constants.DPIMax)
             {
                 return new CheckResult(CheckType.DPI, Result.Compliant, Constants.DPIMax.ToString());
@@ -519,9 +527,11 @@ namespace MyItLabLaunchToolAppUI
                 subKey.SetValue(valueName.ToString(), valueData, RegistryValueKind.DWord);
                 // Flag 4 is passed to ExitWindowsEx, so the new DPI takes effect once the user
                 // logs off and back in. The dialog above warns that unsaved work is lost.
+                subKey.Close();
                 Common.ExitWindowsEx(4, 0);
                 return new CheckResult(CheckType.DPI, Result.Updated, string.Empty);
             }
+            subKey.Close();
             // Cancelling leaves the registry unchanged and reports Failed, carrying the intended
             // value.
             return new CheckResult(CheckType.DPI, Result.Failed, valueData);

@@ -49,32 +49,35 @@ namespace MyItLabLaunchToolAppUI.Tests
         [Fact]
         public void DpiIsReadFromTheUserFirstThenFromTheMachine()
         {
-            using (RegistryKey desktop = Tool.Desktop())
-            using (RegistryKey fontDpi = Tool.FontDpi())
+            // Under Mono, closing one handle of a key spoils every other open handle of it, so no
+            // key is held open while the tool's check runs.
+            const string Desktop = @"HKEY_CURRENT_USER\Control Panel\Desktop";
+            const string FontDpi = @"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Windows NT\CurrentVersion\FontDPI";
+            try
             {
-                try
-                {
-                    desktop.SetValue("LogPixels", 96, RegistryValueKind.DWord);
-                    fontDpi.SetValue("LogPixels", 72, RegistryValueKind.DWord);
-                    CheckResult user = Tool.Check("CheckDPI");
-                    Assert.Equal(Result.Compliant, user.Result);
-                    Assert.Equal("96", user.Message);
+                Registry.SetValue(Desktop, "LogPixels", 96, RegistryValueKind.DWord);
+                Registry.SetValue(FontDpi, "LogPixels", 72, RegistryValueKind.DWord);
+                CheckResult user = Tool.Check("CheckDPI");
+                Assert.Equal(Result.Compliant, user.Result);
+                Assert.Equal("96", user.Message);
 
-                    desktop.SetValue("LogPixels", 72, RegistryValueKind.DWord);
-                    fontDpi.SetValue("LogPixels", 96, RegistryValueKind.DWord);
-                    Assert.Equal(Result.Failed, Tool.Check("CheckDPI").Result);
+                Registry.SetValue(Desktop, "LogPixels", 72, RegistryValueKind.DWord);
+                Registry.SetValue(FontDpi, "LogPixels", 96, RegistryValueKind.DWord);
+                Assert.Equal(Result.Failed, Tool.Check("CheckDPI").Result);
 
-                    desktop.DeleteValue("LogPixels");
-                    Assert.Equal(Result.Compliant, Tool.Check("CheckDPI").Result);
+                Tool.DeleteLogPixels();
+                Assert.Equal(Result.Compliant, Tool.Check("CheckDPI").Result);
 
-                    fontDpi.SetValue("LogPixels", 72, RegistryValueKind.DWord);
-                    Assert.Equal(Result.Failed, Tool.Check("CheckDPI").Result);
-                }
-                finally
-                {
-                    desktop.DeleteValue("LogPixels", false);
-                    fontDpi.SetValue("LogPixels", 96, RegistryValueKind.DWord);
-                }
+                Registry.SetValue(FontDpi, "LogPixels", 72, RegistryValueKind.DWord);
+                Assert.Equal(Result.Failed, Tool.Check("CheckDPI").Result);
+
+                Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion\FontDPI");
+                Assert.Equal(Result.Failed, Tool.Check("CheckDPI").Result);
+            }
+            finally
+            {
+                Tool.DeleteLogPixels();
+                Registry.SetValue(FontDpi, "LogPixels", 96, RegistryValueKind.DWord);
             }
         }
 

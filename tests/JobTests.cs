@@ -40,10 +40,7 @@ namespace MyItLabLaunchToolAppUI.Tests
             Registry.SetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\App Paths\chrome.exe", string.Empty,
                 Path.Combine(Environment.CurrentDirectory, "chrome.exe"));
             Registry.CurrentUser.DeleteSubKeyTree(@"Software\Microsoft\Windows\CurrentVersion\Internet Settings\ZoneMap\Domains", false);
-            using (RegistryKey desktop = Tool.Desktop())
-            {
-                desktop.DeleteValue("LogPixels", false);
-            }
+            Tool.DeleteLogPixels();
             string profile = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "/Google/Chrome/CustomProfile";
             if (Directory.Exists(profile))
             {

@@ -58,14 +58,12 @@ namespace MyItLabLaunchToolAppUI.Tests
                 .SetValue(null, new OperatingSystem(PlatformID.Win32NT, new Version(version)));
         }
 
-        internal static RegistryKey Desktop()
+        internal static void DeleteLogPixels()
         {
-            return Registry.CurrentUser.CreateSubKey(@"Control Panel\Desktop");
-        }
-
-        internal static RegistryKey FontDpi()
-        {
-            return Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion\FontDPI");
+            using (RegistryKey desktop = Registry.CurrentUser.CreateSubKey(@"Control Panel\Desktop"))
+            {
+                desktop.DeleteValue("LogPixels", false);
+            }
         }
     }
 }
