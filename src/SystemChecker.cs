@@ -625,10 +625,10 @@ namespace MyItLabLaunchToolAppUI
             {
                 keyValue = Registry.GetValue(Common.HKEY_LOCAL_MACHINE + subKeyPath + "chrome.exe", String.Empty, null);
             }
-            if (keyValue != null)
+            // The registry default value is treated as the full path to chrome.exe. An entry left
+            // behind by a removed Chrome, whose file is missing, counts as no entry.
+            if (keyValue != null && File.Exists(keyValue.ToString()))
             {
-                // The registry default value is treated as the full path to chrome.exe. If that
-                // file is missing, GetVersionInfo throws, and CheckBrowser does not catch it.
                 return FileVersionInfo.GetVersionInfo(keyValue.ToString()).FileMajorPart;
             }
             return 0;

@@ -82,6 +82,14 @@ namespace MyItLabLaunchToolAppUI.Tests
         }
 
         [Fact]
+        public void ChromeLeftInAppPathsWithoutItsFileCountsAsMissing()
+        {
+            Registry.SetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\App Paths\chrome.exe", string.Empty,
+                Path.Combine(Environment.CurrentDirectory, "removed", "chrome.exe"));
+            Assert.Equal(0, Tool.Call(new SystemChecker(), "GetBrowserVersion"));
+        }
+
+        [Fact]
         public void CacheIsDeletedUnlessAChromeProcessRuns()
         {
             string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "CacheTest");
