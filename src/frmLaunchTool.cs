@@ -23,8 +23,8 @@ namespace MyItLabLaunchToolAppUI
             systemChecker.OnSystemCheck += new SystemCheckerEventHandler(systemChecker_OnSystemCheck);
 
             // BeginScan runs on a thread-pool thread through the delegate's BeginInvoke, so every
-            // OnSystemCheck callback below arrives off the UI thread; that is why label text and
-            // visibility go through SetText and SetVisibility.
+            // OnSystemCheck callback below arrives off the UI thread; that is why label text, colour
+            // and visibility go through SetText, SetForeColor and SetVisibility.
             BeginSystemCheck systemCheckDelegate = new BeginSystemCheck(systemChecker.BeginScan);
             // systemChecker is passed as the async state object; SystemScanCallback runs once
             // BeginScan returns, whatever the individual results were.
@@ -43,13 +43,13 @@ namespace MyItLabLaunchToolAppUI
             switch (checkType)
             {
                 case CheckType.OS:
-                    lblOSCheck.ForeColor = Color.FromArgb(51, 51, 51); //checking os : 51,51,51
+                    SetForeColor(lblOSCheck, Color.FromArgb(51, 51, 51)); //checking os : 51,51,51
                     if (result.Result == Result.Compliant)
                     {
                         SetText(lblOSCheck, string.Format("Your operating system is {0} and is supported", result.Message));
                         SetVisibility(lblOSPass, true);
                         SetText(lblDRCheck, "Checking desktop resolution"); // text desktop resolution
-                        lblDRCheck.ForeColor = Color.FromArgb(255, 153, 0); //new color for check label
+                        SetForeColor(lblDRCheck, Color.FromArgb(255, 153, 0)); //new color for check label
                     }
                     else if (result.Result == Result.Failed)
                     {
@@ -65,7 +65,7 @@ namespace MyItLabLaunchToolAppUI
                     break;
 
                 case CheckType.DR:
-                    lblDRCheck.ForeColor = Color.FromArgb(51, 51, 51); //checking dr : 51,51,51
+                    SetForeColor(lblDRCheck, Color.FromArgb(51, 51, 51)); //checking dr : 51,51,51
                     // Message is expected to be "width,height", e.g. "1024,768" gives split[0] =
                     // "1024" and split[1] = "768". A message with no comma makes split[1] throw at
                     // the format call below.
@@ -88,7 +88,7 @@ namespace MyItLabLaunchToolAppUI
                         // advanced here or it would stay pending.
                         SetText(lblDRCheck, result.Message);
                         SetText(lblDPICheck, "Checking dots per inch(DPI)"); //new text DPI
-                        lblDPICheck.ForeColor = Color.FromArgb(255, 153, 0); //new color for check label
+                        SetForeColor(lblDPICheck, Color.FromArgb(255, 153, 0)); //new color for check label
                         SetVisibility(lblDRPass, true); 
                         return;
                     }
@@ -103,11 +103,11 @@ namespace MyItLabLaunchToolAppUI
                     // leaves resMessage empty, and the label is then cleared.
                     SetText(lblDRCheck, string.Format(resMessage, split[0], split[1]));
                     SetText(lblDPICheck, "Checking dots per inch(DPI)"); //new text DPI
-                    lblDPICheck.ForeColor = Color.FromArgb(255, 153, 0); //new color for check label
+                    SetForeColor(lblDPICheck, Color.FromArgb(255, 153, 0)); //new color for check label
                     break;
 
                 case CheckType.DPI:
-                    lblDPICheck.ForeColor = Color.FromArgb(51, 51, 51); //checking dpi : 51,51,51
+                    SetForeColor(lblDPICheck, Color.FromArgb(51, 51, 51)); //checking dpi : 51,51,51
                     // Re-applies DPI scaling when the DPI result arrives, so the form follows the
                     // setting just reported.
                     this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
@@ -123,7 +123,7 @@ namespace MyItLabLaunchToolAppUI
                         SetText(lblDPICheck, string.Format("The required DPI {0} is not set in the machine", result.Message));
                     }
                     SetText(lblTS1Check, "Checking *.sitecontent.example website in Trusted Sites");
-                    lblTS1Check.ForeColor = Color.FromArgb(255, 153, 0); //new color for check label
+                    SetForeColor(lblTS1Check, Color.FromArgb(255, 153, 0)); //new color for check label
 
                     break;
 
@@ -217,7 +217,7 @@ namespace MyItLabLaunchToolAppUI
                     break;
 
                 case CheckType.Browser:
-                    lblBrowserCheck.ForeColor = Color.FromArgb(51, 51, 51); //checking browser : 51,51,51
+                    SetForeColor(lblBrowserCheck, Color.FromArgb(51, 51, 51)); //checking browser : 51,51,51
                     switch (result.Result)
                     {
                         case Result.Added:
@@ -241,18 +241,18 @@ namespace MyItLabLaunchToolAppUI
                             SetVisibility(lblBrowserFail, true);
                             MessageBox.Show("Please install latest Chrome browser from the location https://www.google.com/chrome.", "Information");
                             SetText(lblBCCheck, "Unable to delete browser cache");
-                            lblBCCheck.ForeColor = Color.FromArgb(51, 51, 51); //checking browser : 51,51,51
+                            SetForeColor(lblBCCheck, Color.FromArgb(51, 51, 51)); //checking browser : 51,51,51
                             SetVisibility(lblBCFail, true);
                             return;
                     }
                     // Reached only for Added, Updated and Compliant; any other browser result also
                     // advances to the cache row without setting a pass mark.
                     SetText(lblBCCheck, "Checking browser cache to delete"); //new text browser cache
-                    lblBCCheck.ForeColor = Color.FromArgb(255, 153, 0); //new color for check label
+                    SetForeColor(lblBCCheck, Color.FromArgb(255, 153, 0)); //new color for check label
                     break;
 
                 case CheckType.BC:
-                    lblBCCheck.ForeColor = Color.FromArgb(51, 51, 51); //checking bc : 51,51,51
+                    SetForeColor(lblBCCheck, Color.FromArgb(51, 51, 51)); //checking bc : 51,51,51
                     switch (result.Result)
                     {
                         // Updated and NotUpdated both count as a pass; the fail mark is hidden
@@ -266,7 +266,7 @@ namespace MyItLabLaunchToolAppUI
                         case Result.Failed:
                             SetText(lblBCCheck, result.Message);
                             SetVisibility(lblBCPass, false);
-                            lblBCCheck.ForeColor = Color.FromArgb(51, 51, 51); //checking bc : 51,51,51
+                            SetForeColor(lblBCCheck, Color.FromArgb(51, 51, 51)); //checking bc : 51,51,51
                             SetVisibility(lblBCFail, true);
                             break;
                     }
@@ -340,6 +340,20 @@ namespace MyItLabLaunchToolAppUI
         }
 
         /// <summary>
+        /// Same marshalling as SetText, for the colour of a row's label.
+        /// </summary>
+        private void SetForeColor(Control ctl, Color color)
+        {
+            if (ctl.InvokeRequired)
+            {
+                SetForeColorCallback call = new SetForeColorCallback(SetForeColor);
+                this.Invoke(call, new object[] { ctl, color });
+            }
+            else
+                ctl.ForeColor = color;
+        }
+
+        /// <summary>
         /// Runs on the scan thread after BeginScan ends; the sleep holds that thread, not the UI,
         /// so the form stays responsive while the final marks are shown.
         /// </summary>
@@ -356,8 +370,7 @@ namespace MyItLabLaunchToolAppUI
         /// </summary>
         private void SetCurrentCheckControl(Label currentLabel, string message, Label currentStatusLabel, bool isVisible)
         {
-            // ForeColor is set directly here, not through Invoke like the text and visibility are.
-            currentLabel.ForeColor = Color.FromArgb(51, 51, 51); //checking label : 51,51,51
+            SetForeColor(currentLabel, Color.FromArgb(51, 51, 51)); //checking label : 51,51,51
             SetText(currentLabel,message);
             SetVisibility(currentStatusLabel,isVisible);
         }
@@ -368,7 +381,7 @@ namespace MyItLabLaunchToolAppUI
         private void SetNextCheckControl(Label nextLabel, string message)
         {
             SetText(nextLabel,message);
-            nextLabel.ForeColor = Color.FromArgb(255, 153, 0); //new color for check label
+            SetForeColor(nextLabel, Color.FromArgb(255, 153, 0)); //new color for check label
         }
     }
 }

@@ -49,6 +49,11 @@ namespace MyItLabLaunchToolAppUI.Tests
             Tool.PretendWindows("6.1.7601");
 
             frmLaunchTool form = new frmLaunchTool();
+            bool colouredOffTheUiThread = false;
+            foreach (string row in Rows)
+            {
+                Tool.Field<Label>(form, row).ForeColorChanged += (sender, e) => colouredOffTheUiThread |= form.InvokeRequired;
+            }
             bool[] passMarks = null;
             using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
             {
@@ -69,6 +74,7 @@ namespace MyItLabLaunchToolAppUI.Tests
                 "Deleted the browser cache",
             }, Rows.Select(row => Tool.Field<Label>(form, row).Text));
             Assert.All(passMarks, Assert.True);
+            Assert.False(colouredOffTheUiThread);
             // Chrome, started with the portal, makes the profile folder that -user-data-dir names.
             Assert.True(SpinWait.SpinUntil(() => Directory.Exists(profile), 10000));
         }
