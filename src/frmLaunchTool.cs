@@ -286,9 +286,11 @@ namespace MyItLabLaunchToolAppUI
             // Calls the form's OnPaint with the panel's paint args before drawing the panel
             // border.
             base.OnPaint(e);
-            // Draws over the clip rectangle, so on a partial repaint the border is drawn around
-            // the invalidated area only.
-            e.Graphics.DrawRectangle(new Pen(Color.FromArgb(204, 204, 204), 2.0f), e.ClipRectangle); // set border color to 204,204,204
+            // Draws around the whole panel, also when only a part of it is repainted.
+            using (Pen border = new Pen(Color.FromArgb(204, 204, 204), 2.0f))
+            {
+                e.Graphics.DrawRectangle(border, pnlSysCheck.ClientRectangle); // set border color to 204,204,204
+            }
         }
 
         /// <summary>
