@@ -556,14 +556,16 @@ namespace MyItLabLaunchToolAppUI
                 // instead of Updated.
                 return AddTrustedSiteKey(keyName, "*", "2");
             }
-            // Only the presence of "*" is checked. An existing "*" value that maps to a different
-            // zone is still reported Compliant.
-            string valueName = subKey.GetValueNames().Where(r => r.Equals("*")).FirstOrDefault();
+            // A "*" value that maps to a zone other than Trusted Sites counts as missing, and is
+            // set to 2 below.
+            string valueName = subKey.GetValueNames().Where(r => r.Equals("*") && 2.Equals(subKey.GetValue(r))).FirstOrDefault();
             if (string.IsNullOrEmpty(valueName))
             {
                 subKey.SetValue("*", "2", RegistryValueKind.DWord);
+                subKey.Close();
                 return new CheckResult(CheckType.TS, Result.Updated, keyName);
             }
+            subKey.Close();
             return new CheckResult(CheckType.TS, Result.Compliant, keyName);
         }
         /// <summary>
@@ -579,6 +581,7 @@ namespace MyItLabLaunchToolAppUI
                 // harmless.
                 RegistryKey newSubKey = currentUserKey.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Internet Settings\\ZoneMap\\Domains\\" + keyName);
                 newSubKey.SetValue(valueName.ToString(), valueData, RegistryValueKind.DWord);
+                newSubKey.Close();
                 return new CheckResult(CheckType.TS, Result.Added, keyName);
             }
             catch (Exception)

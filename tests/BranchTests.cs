@@ -34,11 +34,16 @@ namespace MyItLabLaunchToolAppUI.Tests
             CheckResult added = Tool.Check("CheckTrustedSite", "sitelearning.example");
             Assert.Equal(Result.Added, added.Result);
             Assert.Equal("sitelearning.example", added.Message);
-            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(site, true))
+            // Under Mono, closing one handle of a key spoils every other open handle of it, so each
+            // is closed before the tool's check runs.
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(site))
             {
                 Assert.Equal(2, key.GetValue("*"));
                 Assert.Equal(RegistryValueKind.DWord, key.GetValueKind("*"));
-                Assert.Equal(Result.Compliant, Tool.Check("CheckTrustedSite", "sitelearning.example").Result);
+            }
+            Assert.Equal(Result.Compliant, Tool.Check("CheckTrustedSite", "sitelearning.example").Result);
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(site, true))
+            {
                 key.DeleteValue("*");
             }
 
