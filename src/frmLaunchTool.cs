@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 using System.Drawing;
+using System.Runtime.Remoting.Messaging;
 
 namespace MyItLabLaunchToolAppUI
 {
@@ -361,6 +362,8 @@ namespace MyItLabLaunchToolAppUI
         /// </summary>
         private void SystemScanCallback(IAsyncResult asyncResult)
         {
+            // EndInvoke rethrows an exception that ended the scan, so that it is not lost.
+            ((BeginSystemCheck)((AsyncResult)asyncResult).AsyncDelegate).EndInvoke(asyncResult);
             Thread.Sleep(1000); //Let the user see the final result for a second and close.
             // Closes the tool whether every check passed or not.
             Application.Exit();
