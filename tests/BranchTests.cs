@@ -7,7 +7,9 @@ using Xunit;
 namespace MyItLabLaunchToolAppUI.Tests
 {
     /// <summary>
-    /// The rules and branches that the jobs rest on, each through the tool's own check.
+    /// The rules and branches that the jobs rest on, each through the tool's own check. Under Mono,
+    /// closing one handle of a registry key spoils every other open handle of it, so no test holds
+    /// a key open while the tool's check runs.
     /// </summary>
     public class BranchTests
     {
@@ -34,8 +36,6 @@ namespace MyItLabLaunchToolAppUI.Tests
             CheckResult added = Tool.Check("CheckTrustedSite", "sitelearning.example");
             Assert.Equal(Result.Added, added.Result);
             Assert.Equal("sitelearning.example", added.Message);
-            // Under Mono, closing one handle of a key spoils every other open handle of it, so each
-            // is closed before the tool's check runs.
             using (RegistryKey key = Registry.CurrentUser.OpenSubKey(site))
             {
                 Assert.Equal(2, key.GetValue("*"));
@@ -54,8 +54,6 @@ namespace MyItLabLaunchToolAppUI.Tests
         [Fact]
         public void DpiIsReadFromTheUserFirstThenFromTheMachine()
         {
-            // Under Mono, closing one handle of a key spoils every other open handle of it, so no
-            // key is held open while the tool's check runs.
             const string Desktop = @"HKEY_CURRENT_USER\Control Panel\Desktop";
             const string FontDpi = @"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Windows NT\CurrentVersion\FontDPI";
             try
