@@ -600,7 +600,7 @@ namespace MyItLabLaunchToolAppUI
         {
             int fileMajorPart = this.GetBrowserVersion();
             // Any major version below 23 triggers the installer. A result of 0 means no App Paths
-            // entry was found in either hive.
+            // entry with an existing file was found.
             if (fileMajorPart < 23)
             {
                 string message = (fileMajorPart == 0)
