@@ -525,9 +525,9 @@ namespace MyItLabLaunchToolAppUI
                 // The data is a string, and SetValue converts it to a DWORD. This works only while
                 // valueData parses as an integer, such as "96".
                 subKey.SetValue(valueName.ToString(), valueData, RegistryValueKind.DWord);
+                subKey.Close();
                 // Flag 4 is passed to ExitWindowsEx, so the new DPI takes effect once the user
                 // logs off and back in. The dialog above warns that unsaved work is lost.
-                subKey.Close();
                 Common.ExitWindowsEx(4, 0);
                 return new CheckResult(CheckType.DPI, Result.Updated, string.Empty);
             }
