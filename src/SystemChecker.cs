@@ -343,7 +343,7 @@ namespace MyItLabLaunchToolAppUI
             screenHeight = primaryScreen.Bounds.Height;
             // Either dimension being too small triggers the change. For example, 1280 x 720 fails
             // because its height is below 768.
-            if (screenWidth < 1024 || screenHeight < 768)
+            if (screenWidth < Constants.DRMinimumWidth || screenHeight < Constants.DRMinimumHeight)
             {
                 // The dialog offers only an OK button, so in practice this branch always proceeds
                 // to ChangeResolution.
@@ -526,9 +526,10 @@ namespace MyItLabLaunchToolAppUI
                 // valueData parses as an integer, such as "96".
                 subKey.SetValue(valueName.ToString(), valueData, RegistryValueKind.DWord);
                 subKey.Close();
-                // Flag 4 is passed to ExitWindowsEx, so the new DPI takes effect once the user
-                // logs off and back in. The dialog above warns that unsaved work is lost.
-                Common.ExitWindowsEx(4, 0);
+                // Constants.DPIForcedLogOff (4) is passed to ExitWindowsEx, so the new DPI takes
+                // effect once the user logs off and back in. The dialog above warns that unsaved
+                // work is lost.
+                Common.ExitWindowsEx(Constants.DPIForcedLogOff, 0);
                 return new CheckResult(CheckType.DPI, Result.Updated, string.Empty);
             }
             subKey.Close();
@@ -599,9 +600,9 @@ namespace MyItLabLaunchToolAppUI
         private CheckResult CheckBrowser()
         {
             int fileMajorPart = this.GetBrowserVersion();
-            // Any major version below 23 triggers the installer. A result of 0 means no App Paths
-            // entry with an existing file was found.
-            if (fileMajorPart < 23)
+            // Any major version below Constants.MinimumBrowserVersion (23) triggers the
+            // installer. A result of 0 means no App Paths entry with an existing file was found.
+            if (fileMajorPart < Constants.MinimumBrowserVersion)
             {
                 string message = (fileMajorPart == 0)
                     ? "Chrome Browser doesn't exist. Click OK to install the chrome browser."
@@ -763,15 +764,15 @@ namespace MyItLabLaunchToolAppUI
             // Steps run in a fixed order and each result is raised before the next check starts.
             // The run stops early after a DPI update, because that path has already asked Windows
             // to log off. It also stops when the browser check fails, so the cache is never
-            // cleared and Chrome is never launched without a usable install. Each sleep is 1500
-            // ms, which adds roughly 12 seconds across the eight pauses.
-            Thread.Sleep(1500);
+            // cleared and Chrome is never launched without a usable install. Each sleep is
+            // Constants.Delay (1500 ms), which adds roughly 13.5 seconds across the nine pauses.
+            Thread.Sleep(Constants.Delay);
             CheckResult checkResult = this.CheckOS();
             RaiseSystemCheckEvent(checkResult);
-            Thread.Sleep(1500);
+            Thread.Sleep(Constants.Delay);
             checkResult = this.CheckScreenResolution();
             RaiseSystemCheckEvent(checkResult);
-            Thread.Sleep(1500);
+            Thread.Sleep(Constants.Delay);
             checkResult = this.CheckDPI();
             RaiseSystemCheckEvent(checkResult);
             // An Updated DPI result means ExitWindowsEx was already called, so continuing would
@@ -780,16 +781,16 @@ namespace MyItLabLaunchToolAppUI
             {
                 return;
             }
-            Thread.Sleep(1500);
+            Thread.Sleep(Constants.Delay);
             checkResult = this.CheckTrustedSite("sitecontent.example");
             RaiseSystemCheckEvent(checkResult);
-            Thread.Sleep(1500);
+            Thread.Sleep(Constants.Delay);
             checkResult = this.CheckTrustedSite("sitelearning.example");
             RaiseSystemCheckEvent(checkResult);
-            Thread.Sleep(1500);
+            Thread.Sleep(Constants.Delay);
             checkResult = this.CheckTrustedSite("sitecourses.example");
             RaiseSystemCheckEvent(checkResult);
-            Thread.Sleep(1500);
+            Thread.Sleep(Constants.Delay);
             checkResult = this.CheckBrowser();
             RaiseSystemCheckEvent(checkResult);
             // Only Failed stops the run. Compliant and Added both go on to clearing the cache and
@@ -798,14 +799,14 @@ namespace MyItLabLaunchToolAppUI
             {
                 return;
             }
-            Thread.Sleep(1500);
+            Thread.Sleep(Constants.Delay);
             // This cache path lies under the CustomProfile folder that LaunchSimulation passes as
             // -user-data-dir, so the cache cleared here is the one used by the launched browser.
             string cacheFolderPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) +
                 "\\Google\\Chrome\\CustomProfile\\Default\\Cache";
             checkResult = this.DeleteFiles(cacheFolderPath);
             RaiseSystemCheckEvent(checkResult);
-            Thread.Sleep(1500);
+            Thread.Sleep(Constants.Delay);
             // The portal is launched even when the cache deletion reported Failed because Chrome
             // was running.
             this.LaunchSimulation();

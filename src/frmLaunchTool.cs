@@ -300,7 +300,7 @@ namespace MyItLabLaunchToolAppUI
         /// </summary>
         private void SetUIControls()
         {
-            this.BackColor = Color.FromArgb(125, 182, 88); //Get background green color from block -- 125, 182, 88
+            this.BackColor = Color.FromArgb(Constants.Red, Constants.Green, Constants.Blue); //Get background green color from block -- 125, 182, 88
             lblSysReq.ForeColor = Color.FromArgb(0, 0, 0); //Get System requirements color -- 0,0,0
             lblVerify.ForeColor = Color.FromArgb(51, 51, 51); //Get Requirements Disclaimer text-- 51,51,51
             pnlSysCheck.ForeColor = Color.FromArgb(51, 51, 51); //Get Requirements Disclaimer text-- 51,51,51
