@@ -114,214 +114,214 @@ namespace MyItLabLaunchToolAppUI
             {
                 switch (ed)
                 {
-                    case 0x00000006:
+                    case Common.PRODUCT_BUSINESS:
                         edition = "Business";
                         break;
-                    case 0x00000010:
+                    case Common.PRODUCT_BUSINESS_N:
                         edition = "Business N";
                         break;
-                    case 0x00000012:
+                    case Common.PRODUCT_CLUSTER_SERVER:
                         edition = "HPC Edition";
                         break;
-                    case 0x00000040:
+                    case Common.PRODUCT_CLUSTER_SERVER_V:
                         edition = "HPC Edition without Hyper-V";
                         break;
-                    case 0x00000008:
+                    case Common.PRODUCT_DATACENTER_SERVER:
                         edition = "Datacenter Server";
                         break;
-                    case 0x0000000C:
+                    case Common.PRODUCT_DATACENTER_SERVER_CORE:
                         edition = "Datacenter Server (core installation)";
                         break;
-                    case 0x00000025:
+                    case Common.PRODUCT_DATACENTER_SERVER_V:
                         edition = "Datacenter Server without Hyper-V";
                         break;
-                    case 0x00000027:
+                    case Common.PRODUCT_DATACENTER_SERVER_CORE_V:
                         edition = "Datacenter Server without Hyper-V (core installation)";
                         break;
-                    case 0x00000041:
+                    case Common.PRODUCT_EMBEDDED:
                         edition = "Embedded";
                         break;
-                    case 0x00000004:
+                    case Common.PRODUCT_ENTERPRISE:
                         edition = "Enterprise";
                         break;
-                    case 0x0000001B:
+                    case Common.PRODUCT_ENTERPRISE_N:
                         edition = "Enterprise N";
                         break;
-                    case 0x00000046:
+                    case Common.PRODUCT_ENTERPRISE_E:
                         edition = "Enterprise E";
                         break;
-                    case 0x0000000A:
+                    case Common.PRODUCT_ENTERPRISE_SERVER:
                         edition = "Enterprise Server";
                         break;
-                    case 0x0000000E:
+                    case Common.PRODUCT_ENTERPRISE_SERVER_CORE:
                         edition = "Enterprise Server (core installation)";
                         break;
-                    case 0x00000029:
+                    case Common.PRODUCT_ENTERPRISE_SERVER_CORE_V:
                         edition = "Enterprise Server without Hyper-V (core installation)";
                         break;
-                    case 0x0000000F:
+                    case Common.PRODUCT_ENTERPRISE_SERVER_IA64:
                         edition = "Enterprise Server for Itanium-based Systems";
                         break;
-                    case 0x00000026:
+                    case Common.PRODUCT_ENTERPRISE_SERVER_V:
                         edition = "Enterprise Server without Hyper-V";
                         break;
-                    case 0x0000003B:
+                    case Common.PRODUCT_ESSENTIALBUSINESS_SERVER_MGMT:
                         edition = "Essential Business Server MGMT";
                         break;
-                    case 0x0000003C:
+                    case Common.PRODUCT_ESSENTIALBUSINESS_SERVER_ADDL:
                         edition = "Essential Business Server ADDL";
                         break;
-                    case 0x0000003D:
+                    case Common.PRODUCT_ESSENTIALBUSINESS_SERVER_MGMTSVC:
                         edition = "Essential Business Server MGMTSVC";
                         break;
-                    case 0x0000003E:
+                    case Common.PRODUCT_ESSENTIALBUSINESS_SERVER_ADDLSVC:
                         edition = "Essential Business Server ADDLSVC";
                         break;
-                    case 0x00000002:
+                    case Common.PRODUCT_HOME_BASIC:
                         edition = "Home Basic";
                         break;
-                    case 0x00000005:
+                    case Common.PRODUCT_HOME_BASIC_N:
                         edition = "Home Basic N";
                         break;
-                    case 0x00000043:
+                    case Common.PRODUCT_HOME_BASIC_E:
                         edition = "Home Basic E";
                         break;
-                    case 0x00000003:
+                    case Common.PRODUCT_HOME_PREMIUM:
                         edition = "Home Premium";
                         break;
-                    case 0x0000001A:
+                    case Common.PRODUCT_HOME_PREMIUM_N:
                         edition = "Home Premium N";
                         break;
-                    case 0x00000044:
+                    case Common.PRODUCT_HOME_PREMIUM_E:
                         edition = "Home Premium E";
                         break;
-                    case 0x00000022:
+                    case Common.PRODUCT_HOME_PREMIUM_SERVER:
                         edition = "Home Premium Server";
                         break;
-                    case 0x0000002A:
+                    case Common.PRODUCT_HYPERV:
                         edition = "Microsoft Hyper-V Server";
                         break;
-                    case 0x0000001E:
+                    case Common.PRODUCT_MEDIUMBUSINESS_SERVER_MANAGEMENT:
                         edition = "Windows Essential Business Management Server";
                         break;
-                    case 0x00000020:
+                    case Common.PRODUCT_MEDIUMBUSINESS_SERVER_MESSAGING:
                         edition = "Windows Essential Business Messaging Server";
                         break;
-                    case 0x0000001F:
+                    case Common.PRODUCT_MEDIUMBUSINESS_SERVER_SECURITY:
                         edition = "Windows Essential Business Security Server";
                         break;
-                    case 0x00000030:
+                    case Common.PRODUCT_PROFESSIONAL:
                         edition = "Professional";
                         break;
-                    case 0x00000031:
+                    case Common.PRODUCT_PROFESSIONAL_N:
                         edition = "Professional N";
                         break;
-                    case 0x00000045:
+                    case Common.PRODUCT_PROFESSIONAL_E:
                         edition = "Professional E";
                         break;
-                    case 0x00000032:
+                    case Common.PRODUCT_SB_SOLUTION_SERVER:
                         edition = "SB Solution Server";
                         break;
-                    case 0x00000036:
+                    case Common.PRODUCT_SB_SOLUTION_SERVER_EM:
                         edition = "SB Solution Server EM";
                         break;
-                    case 0x00000033:
+                    case Common.PRODUCT_SERVER_FOR_SB_SOLUTIONS:
                         edition = "Server for SB Solutions";
                         break;
-                    case 0x00000037:
+                    case Common.PRODUCT_SERVER_FOR_SB_SOLUTIONS_EM:
                         edition = "Server for SB Solutions EM";
                         break;
-                    case 0x00000018:
+                    case Common.PRODUCT_SERVER_FOR_SMALLBUSINESS:
                         edition = "Windows Essential Server Solutions";
                         break;
-                    case 0x00000023:
+                    case Common.PRODUCT_SERVER_FOR_SMALLBUSINESS_V:
                         edition = "Windows Essential Server Solutions without Hyper-V";
                         break;
-                    case 0x00000021:
+                    case Common.PRODUCT_SERVER_FOUNDATION:
                         edition = "Server Foundation";
                         break;
-                    case 0x00000009:
+                    case Common.PRODUCT_SMALLBUSINESS_SERVER:
                         edition = "Windows Small Business Server";
                         break;
-                    case 0x00000019:
+                    case Common.PRODUCT_SMALLBUSINESS_SERVER_PREMIUM:
                         edition = "Windows Small Business Server Premium";
                         break;
-                    case 0x0000003F:
+                    case Common.PRODUCT_SMALLBUSINESS_SERVER_PREMIUM_CORE:
                         edition = "Windows Small Business Server Premium (core installation)";
                         break;
-                    case 0x00000038:
+                    case Common.PRODUCT_SOLUTION_EMBEDDEDSERVER:
                         edition = "Solution Embedded Server";
                         break;
-                    case 0x00000039:
+                    case Common.PRODUCT_SOLUTION_EMBEDDEDSERVER_CORE:
                         edition = "Solution Embedded Server (core installation)";
                         break;
-                    case 0x00000007:
+                    case Common.PRODUCT_STANDARD_SERVER:
                         edition = "Standard Server";
                         break;
-                    case 0x0000000D:
+                    case Common.PRODUCT_STANDARD_SERVER_CORE:
                         edition = "Standard Server (core installation)";
                         break;
-                    case 0x00000034:
+                    case Common.PRODUCT_STANDARD_SERVER_SOLUTIONS:
                         edition = "Standard Server Solutions";
                         break;
-                    case 0x00000035:
+                    case Common.PRODUCT_STANDARD_SERVER_SOLUTIONS_CORE:
                         edition = "Standard Server Solutions (core installation)";
                         break;
-                    case 0x00000028:
+                    case Common.PRODUCT_STANDARD_SERVER_CORE_V:
                         edition = "Standard Server without Hyper-V (core installation)";
                         break;
-                    case 0x00000024:
+                    case Common.PRODUCT_STANDARD_SERVER_V:
                         edition = "Standard Server without Hyper-V";
                         break;
-                    case 0x0000000B:
+                    case Common.PRODUCT_STARTER:
                         edition = "Starter";
                         break;
-                    case 0x0000002F:
+                    case Common.PRODUCT_STARTER_N:
                         edition = "Starter N";
                         break;
-                    case 0x00000042:
+                    case Common.PRODUCT_STARTER_E:
                         edition = "Starter E";
                         break;
-                    case 0x00000017:
+                    case Common.PRODUCT_STORAGE_ENTERPRISE_SERVER:
                         edition = "Enterprise Storage Server";
                         break;
-                    case 0x0000002E:
+                    case Common.PRODUCT_STORAGE_ENTERPRISE_SERVER_CORE:
                         edition = "Enterprise Storage Server (core installation)";
                         break;
-                    case 0x00000014:
+                    case Common.PRODUCT_STORAGE_EXPRESS_SERVER:
                         edition = "Express Storage Server";
                         break;
-                    case 0x0000002B:
+                    case Common.PRODUCT_STORAGE_EXPRESS_SERVER_CORE:
                         edition = "Express Storage Server (core installation)";
                         break;
-                    case 0x00000015:
+                    case Common.PRODUCT_STORAGE_STANDARD_SERVER:
                         edition = "Standard Storage Server";
                         break;
-                    case 0x0000002C:
+                    case Common.PRODUCT_STORAGE_STANDARD_SERVER_CORE:
                         edition = "Standard Storage Server (core installation)";
                         break;
-                    case 0x00000016:
+                    case Common.PRODUCT_STORAGE_WORKGROUP_SERVER:
                         edition = "Workgroup Storage Server";
                         break;
-                    case 0x0000002D:
+                    case Common.PRODUCT_STORAGE_WORKGROUP_SERVER_CORE:
                         edition = "Workgroup Storage Server (core installation)";
                         break;
-                    case 0x00000000:
+                    case Common.PRODUCT_UNDEFINED:
                         edition = "Unknown product";
                         break;
-                    case 0x00000001:
+                    case Common.PRODUCT_ULTIMATE:
                         edition = "Ultimate";
                         break;
-                    case 0x0000001C:
+                    case Common.PRODUCT_ULTIMATE_N:
                         edition = "Ultimate N";
                         break;
-                    case 0x00000047:
+                    case Common.PRODUCT_ULTIMATE_E:
                         edition = "Ultimate E";
                         break;
-                    case 0x00000011:
+                    case Common.PRODUCT_WEB_SERVER:
                         edition = "Web Server";
                         break;
-                    case 0x0000001D:
+                    case Common.PRODUCT_WEB_SERVER_CORE:
                         edition = "Web Server (core installation)";
                         break;
                 }
