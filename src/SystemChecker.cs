@@ -55,7 +55,6 @@ namespace MyItLabLaunchToolAppUI
             {
                 int majorVersion = oS.Version.Major;
                 int minorVersion = oS.Version.Minor;
-                string addBit = string.Empty; ;
                 byte productType;
 
                 PlatformID platformId = oS.Platform;
@@ -370,9 +369,6 @@ namespace MyItLabLaunchToolAppUI
         /// <returns>Checkresult object</returns>
         private CheckResult ChangeResolution()
         {
-
-            Screen primaryScreen = Screen.PrimaryScreen;
-
             Common.DEVMODE1 dm = new Common.DEVMODE1();
             // Fixed 32-character strings give the marshaller the field length that DEVMODE
             // expects. dmSize must be set before EnumDisplaySettings will fill the structure.
@@ -619,7 +615,6 @@ namespace MyItLabLaunchToolAppUI
         private int GetBrowserVersion()
         {
             object keyValue = null;
-            string browserPath = string.Empty;
             string subKeyPath = Common.BackSlash + "Software" + Common.BackSlash + "Microsoft" + Common.BackSlash + "Windows" + Common.BackSlash + 
                 "CurrentVersion" + Common.BackSlash + "App Paths" + Common.BackSlash;
             // HKCU is read first and covers per-user Chrome installs. HKLM is used only when HKCU
