@@ -38,7 +38,7 @@ namespace MyItLabLaunchToolAppUI
             this.lblDRPass = new System.Windows.Forms.Label();
             this.lblOSPass = new System.Windows.Forms.Label();
             this.lblBCCheck = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblBC = new System.Windows.Forms.Label();
             this.lblBrowserCheck = new System.Windows.Forms.Label();
             this.lblBrowser = new System.Windows.Forms.Label();
             this.lblTS2Check = new System.Windows.Forms.Label();
@@ -125,7 +125,7 @@ namespace MyItLabLaunchToolAppUI
             this.pnlSysCheck.Controls.Add(this.lblDRPass);
             this.pnlSysCheck.Controls.Add(this.lblOSPass);
             this.pnlSysCheck.Controls.Add(this.lblBCCheck);
-            this.pnlSysCheck.Controls.Add(this.label1);
+            this.pnlSysCheck.Controls.Add(this.lblBC);
             this.pnlSysCheck.Controls.Add(this.lblBrowserCheck);
             this.pnlSysCheck.Controls.Add(this.lblBrowser);
             this.pnlSysCheck.Controls.Add(this.lblTS2Check);
@@ -281,15 +281,15 @@ namespace MyItLabLaunchToolAppUI
             this.lblBCCheck.TabIndex = 23;
             this.lblBCCheck.Text = "Browser Cache check - Pending";
             // 
-            // label1
+            // lblBC
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Arial", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
-            this.label1.Location = new System.Drawing.Point(13, 219);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(84, 14);
-            this.label1.TabIndex = 22;
-            this.label1.Text = "Browser Cache";
+            this.lblBC.AutoSize = true;
+            this.lblBC.Font = new System.Drawing.Font("Arial", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
+            this.lblBC.Location = new System.Drawing.Point(13, 219);
+            this.lblBC.Name = "lblBC";
+            this.lblBC.Size = new System.Drawing.Size(84, 14);
+            this.lblBC.TabIndex = 22;
+            this.lblBC.Text = "Browser Cache";
             // 
             // lblBrowserCheck
             // 
@@ -528,7 +528,7 @@ namespace MyItLabLaunchToolAppUI
         private System.Windows.Forms.Label lblTS1Check;
         private System.Windows.Forms.Label lblBrowser;
         private System.Windows.Forms.Label lblBrowserCheck;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblBC;
         private System.Windows.Forms.Label lblBCCheck;
         private System.Windows.Forms.Label lblOSPass;
         private System.Windows.Forms.Label lblDRPass;
