@@ -640,10 +640,10 @@ namespace MyItLabLaunchToolAppUI
         {
             try
             {
-                Process[] processNames = Process.GetProcessesByName("chrome");
+                Process[] chromeProcesses = Process.GetProcessesByName("chrome");
                 // Any exception while enumerating processes is treated the same as no Chrome
                 // running.
-                if (processNames != null && processNames.Count() > 0)
+                if (chromeProcesses != null && chromeProcesses.Count() > 0)
                 {
                     return true;
                 }
@@ -666,14 +666,14 @@ namespace MyItLabLaunchToolAppUI
                 "\\google\\Chrome\\Application";
             startInfo.WindowStyle = ProcessWindowStyle.Minimized;
             startInfo.Arguments = "about:blank";
-            Process removalProcess = Process.Start(startInfo);
+            Process chromeProcess = Process.Start(startInfo);
             // WaitForInputIdle waits until the browser window can accept input, so MainModule can
             // be read reliably.
-            removalProcess.WaitForInputIdle();
+            chromeProcess.WaitForInputIdle();
             // The version is read from the running module before Kill, because MainModule is
             // unavailable once the process has exited.
-            int fileMajorPart = removalProcess.MainModule.FileVersionInfo.FileMajorPart;
-            removalProcess.Kill();
+            int fileMajorPart = chromeProcess.MainModule.FileVersionInfo.FileMajorPart;
+            chromeProcess.Kill();
             return fileMajorPart;
         }
         /// <summary>
@@ -829,10 +829,10 @@ namespace MyItLabLaunchToolAppUI
         {
             // The user-data directory must match the CustomProfile folder whose cache BeginScan
             // clears. The quotes keep a profile path that contains spaces as a single argument.
-            string arg1 = "-user-data-dir=\"" + Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Google\\Chrome\\CustomProfile" + "\"";
+            string userDataDirArgument = "-user-data-dir=\"" + Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Google\\Chrome\\CustomProfile" + "\"";
             ProcessStartInfo startInfo = new ProcessStartInfo() 
             { 
-                Arguments = "http://portal.example/portal-login.jsp -disable-popup-blocking -new-window -no-default-browser-check -start-maximized " + arg1,
+                Arguments = "http://portal.example/portal-login.jsp -disable-popup-blocking -new-window -no-default-browser-check -start-maximized " + userDataDirArgument,
                 FileName = "chrome.exe",
                 UseShellExecute = true
             };
